@@ -37,6 +37,11 @@ namespace PrerequisiteCheck
 
 		#endregion
 
+		public Main()
+		{
+			InitializeComponent();
+		}
+
 		#region Callbacks
 
 
