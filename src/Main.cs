@@ -110,7 +110,7 @@ namespace PrerequisiteCheck
 		}
 
 		/// <summary>
-		/// Every branch sets the visibility of all rows it owns, so a later call fully overrides an
+		/// Every branch sets the visibility of all four rows, so a later call fully overrides an
 		/// earlier one. Each branch ends with SetFormHeight on its last visible label. States that
 		/// no branch matches leave the dialog unchanged.
 		/// </summary>
@@ -141,6 +141,10 @@ namespace PrerequisiteCheck
 				lblGpuAccelerationNotSupported.Visible = false;
 				linkGetNewDriver.Visible = false;
 				pbGpuTranscodingSupported.Visible = false;
+
+				lblSoftwareRec.Visible = false;
+				linkRecommendedSoftware.Visible = false;
+				pbGpuTranscodingNotSupported.Visible = false;
 
 				// This must be cleared before SetFormHeight, which picks the 118 or 153 margin
 				// from lblStatus.Text.
@@ -343,10 +347,10 @@ namespace PrerequisiteCheck
 
 		private void tbGpuCodecsStatus_CheckedChanged(object sender, EventArgs e)
 		{
-			// Stores 1 when checked and 0 otherwise under the Manager key. The value is written on
-			// every toggle, not on close.
+			// Stores 0 (do not show) when checked and 1 otherwise under the Manager key. The value is
+			// written on every toggle, not on close.
 			Regedit.WriteValue( false, Programs.GetRegKey( Programs.ID.Manager ), 
-								Defs.PN.ShowPrerequisiteForm.ToString(), chkDoNotShowPrerequisites.Checked ? 1 : 0 );
+								Defs.PN.ShowPrerequisiteForm.ToString(), chkDoNotShowPrerequisites.Checked ? 0 : 1 );
 		}
 
 		#endregion

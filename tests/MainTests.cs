@@ -5,6 +5,8 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
+using AlnoZa.AppFxApi;
 using Xunit;
 using PrerequisiteCheck;
 
@@ -76,6 +78,8 @@ namespace PrerequisiteCheck.Tests
 		}
 
 		[Theory]
+		[InlineData( "", 1, null, "lblGpuTranscodingSupported", 118 )]
+		[InlineData( "kGpu_CUDA=kNoSuchState", 1, null, "lblGpuTranscodingSupported", 118 )]
 		[InlineData( "kGpu_CUDA=kNoDriverFound", 2, "linkSearchForUpdates", "lblGpuTranscodingNotSupported", 153 )]
 		[InlineData( "kGpu_ATI=kNoAmdCodecs", 3, "linkGetNewDriver", "lblGpuAccelerationNotSupported", 153 )]
 		[InlineData( "kGpu_ATI=kNoKLite", 4, "linkRecommendedSoftware", "lblSoftwareRec", 153 )]
@@ -137,6 +141,21 @@ namespace PrerequisiteCheck.Tests
 				Pump( () => !form.Visible, 2000 );
 
 				Assert.False( form.Visible );
+			}
+		}
+
+		[Fact]
+		public void DoNotShowIsSavedTheRightWayRound()
+		{
+			using( Main form = Open( "" ) )
+			{
+				CheckBox chkDoNotShow = Get<CheckBox>( form, "chkDoNotShowPrerequisites" );
+				Func<object> read = () => Registry.CurrentUser.OpenSubKey( Programs.GetRegKey( Programs.ID.Manager ) ).GetValue( "ShowPrerequisiteForm" );
+
+				chkDoNotShow.Checked = true;
+				Assert.Equal( 0, read() );
+				chkDoNotShow.Checked = false;
+				Assert.Equal( 1, read() );
 			}
 		}
 	}
