@@ -40,6 +40,9 @@ namespace PrerequisiteCheck
 		public Main()
 		{
 			InitializeComponent();
+			linkGetNewDriver.Links.Add( 0, linkGetNewDriver.Text.Length, URL_ATI_DRIVER_UPDATE );
+			linkRecommendedSoftware.Links.Add( 0, linkRecommendedSoftware.Text.Length, URL_CODEC_UPDATE );
+			linkDownloadCodecs.Links.Add( 0, linkDownloadCodecs.Text.Length, URL_CODEC_UPDATE );
 		}
 
 		#region Callbacks
@@ -335,7 +338,7 @@ namespace PrerequisiteCheck
 
 		private void linkDownloadCodecs_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			// This link does not start polling, so following it never triggers a re-probe.
+			exitTimer.Start();
 			Process.Start(e.Link.LinkData as string);
 		}
 

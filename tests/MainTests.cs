@@ -133,6 +133,24 @@ namespace PrerequisiteCheck.Tests
 		}
 
 		[Fact]
+		public void EachLinkCarriesItsUrlAndDownloadCodecsPolls()
+		{
+			using( Main form = Open( "kGpu_ATI=kNoKLite" ) )
+			{
+				Assert.Equal( Url( "URL_ATI_DRIVER_DOWNLOADER" ), Get<LinkLabel>( form, "linkSearchForUpdates" ).Links[0].LinkData );
+				Assert.Equal( Url( "URL_ATI_DRIVER_UPDATE" ), Get<LinkLabel>( form, "linkGetNewDriver" ).Links[0].LinkData );
+				Assert.Equal( Url( "URL_CODEC_UPDATE" ), Get<LinkLabel>( form, "linkRecommendedSoftware" ).Links[0].LinkData );
+				Assert.Equal( Url( "URL_CODEC_UPDATE" ), Get<LinkLabel>( form, "linkDownloadCodecs" ).Links[0].LinkData );
+
+				Follow( form, "linkDownloadCodecs" );
+				File.WriteAllText( m_sStateFile, "kGpu_ATI=kReady" );
+				Pump( () => !form.Controls["linkRecommendedSoftware"].Visible, 2000 );
+
+				Assert.False( form.Controls["linkRecommendedSoftware"].Visible );
+			}
+		}
+
+		[Fact]
 		public void CancelEndsTheDialog()
 		{
 			using( Main form = Open( "" ) )
