@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using AlnoZa.AppFxApi;
 using Xunit;
-using PrerequisiteCheck;
 
 namespace PrerequisiteCheck.Tests
 {
