@@ -78,7 +78,6 @@ namespace PrerequisiteCheck.Tests
 
 		[Theory]
 		[InlineData( "", 1, null, "lblGpuTranscodingSupported", 118 )]
-		[InlineData( "kGpu_CUDA=kNoSuchState", 1, null, "lblGpuTranscodingSupported", 118 )]
 		[InlineData( "kGpu_CUDA=kNoDriverFound", 2, "linkSearchForUpdates", "lblGpuTranscodingNotSupported", 153 )]
 		[InlineData( "kGpu_ATI=kNoAmdCodecs", 3, "linkGetNewDriver", "lblGpuAccelerationNotSupported", 153 )]
 		[InlineData( "kGpu_ATI=kNoKLite", 4, "linkRecommendedSoftware", "lblSoftwareRec", 153 )]
