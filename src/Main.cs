@@ -311,7 +311,7 @@ namespace PrerequisiteCheck
 			Application.Exit();
 		}
 
-		private void m_frmMain_Load(object sender, EventArgs e)
+		private void Main_Load(object sender, EventArgs e)
 		{
 			// Culture is applied before the height is recorded, so m_nDialogHeight reflects the
 			// localized layout.
@@ -348,7 +348,7 @@ namespace PrerequisiteCheck
 			Process.Start( e.Link.LinkData as string );
 		}
 
-		private void tbGpuCodecsStatus_CheckedChanged(object sender, EventArgs e)
+		private void chkDoNotShowPrerequisites_CheckedChanged(object sender, EventArgs e)
 		{
 			// Stores 0 (do not show) when checked and 1 otherwise under the Manager key. The value is
 			// written on every toggle, not on close.
@@ -532,7 +532,7 @@ namespace PrerequisiteCheck
 			resources.ApplyResources(this.chkDoNotShowPrerequisites, "chkDoNotShowPrerequisites");
 			this.chkDoNotShowPrerequisites.Name = "chkDoNotShowPrerequisites";
 			this.chkDoNotShowPrerequisites.UseVisualStyleBackColor = true;
-			this.chkDoNotShowPrerequisites.CheckedChanged += new System.EventHandler(this.tbGpuCodecsStatus_CheckedChanged);
+			this.chkDoNotShowPrerequisites.CheckedChanged += new System.EventHandler(this.chkDoNotShowPrerequisites_CheckedChanged);
 			// 
 			// pbGpuTranscodingNotSupported
 			// 
@@ -584,7 +584,7 @@ namespace PrerequisiteCheck
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "Main";
-			this.Load += new System.EventHandler(this.m_frmMain_Load);
+			this.Load += new System.EventHandler(this.Main_Load);
 			((System.ComponentModel.ISupportInitialize)(this.pbGpuTranscodingSupported)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pbGpuCodecsStatus)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pbGpuDriversStatus)).EndInit();
