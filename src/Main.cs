@@ -32,7 +32,7 @@ namespace PrerequisiteCheck
 		
 		private EGpuTranscoder m_eGpuFound = EGpuTranscoder.kGpu_None;
 		private ETranscoderAvailability m_TranscoderAvailabilityState = ETranscoderAvailability.kUnknown;
-		private int m_nNoMoreCheck = 0;
+		private int m_nPollCount = 0;
 		private int m_nDialogHeight = 0;
 
 		#endregion
@@ -287,16 +287,16 @@ namespace PrerequisiteCheck
 		/// stops at the first state change, so the dialog redraws once per change and polling
 		/// resumes only after another link is clicked.
 		/// </summary>
-		private void exitTimer_Tick(object sender, EventArgs e)
+		private void pollTimer_Tick(object sender, EventArgs e)
 		{
-			m_nNoMoreCheck++;
+			m_nPollCount++;
 
 			ETranscoderAvailability eTranscoderAvailability = SystemHelper.GetTranscoderAvailability(m_eGpuFound);
 			if (m_TranscoderAvailabilityState == eTranscoderAvailability)
 				return;
 
-			exitTimer.Stop();
-			m_nNoMoreCheck = 0;
+			pollTimer.Stop();
+			m_nPollCount = 0;
 
 			SetupMessage(eTranscoderAvailability);
 			// The new state is stored after redrawing, so the next comparison is made against what
@@ -307,7 +307,7 @@ namespace PrerequisiteCheck
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			// Stopping the timer first keeps a probe from running while the application exits.
-			exitTimer.Stop();
+			pollTimer.Stop();
 			Application.Exit();
 		}
 
@@ -326,25 +326,25 @@ namespace PrerequisiteCheck
 		{
 			// Polling starts before the browser or download opens, so an install made meanwhile is
 			// picked up without reopening the dialog.
-			exitTimer.Start();
+			pollTimer.Start();
 			Process.Start(e.Link.LinkData as string);
 		}
 
 		private void linkGetNewDriver_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			exitTimer.Start();
+			pollTimer.Start();
 			Process.Start(e.Link.LinkData as string);
 		}
 
 		private void linkDownloadCodecs_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			exitTimer.Start();
+			pollTimer.Start();
 			Process.Start(e.Link.LinkData as string);
 		}
 
 		private void linkRecommendedSoftware_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
 		{
-			exitTimer.Start();
+			pollTimer.Start();
 			Process.Start( e.Link.LinkData as string );
 		}
 
@@ -378,7 +378,7 @@ namespace PrerequisiteCheck
 		private Label lblGpuDriversStatus;
 		private Button btnCancel;
 		private Timer checkTimer;
-		private Timer exitTimer;
+		private Timer pollTimer;
 		private Label lblGpuTranscodingSupportedDescription;
 		private Label lblGpuTranscodingNotSupportedDescription;
 		private LinkLabel linkDownloadCodecs;
@@ -407,7 +407,7 @@ namespace PrerequisiteCheck
 			this.lblGpuDriversStatus = new System.Windows.Forms.Label();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.checkTimer = new System.Windows.Forms.Timer(this.components);
-			this.exitTimer = new System.Windows.Forms.Timer(this.components);
+			this.pollTimer = new System.Windows.Forms.Timer(this.components);
 			this.lblGpuTranscodingSupportedDescription = new System.Windows.Forms.Label();
 			this.lblGpuTranscodingNotSupportedDescription = new System.Windows.Forms.Label();
 			this.linkDownloadCodecs = new System.Windows.Forms.LinkLabel();
@@ -474,10 +474,10 @@ namespace PrerequisiteCheck
 			// 
 			this.checkTimer.Tick += new System.EventHandler(this.checkTimer_Tick);
 			// 
-			// exitTimer
+			// pollTimer
 			// 
-			this.exitTimer.Interval = 1000;
-			this.exitTimer.Tick += new System.EventHandler(this.exitTimer_Tick);
+			this.pollTimer.Interval = 1000;
+			this.pollTimer.Tick += new System.EventHandler(this.pollTimer_Tick);
 			// 
 			// lblGpuTranscodingSupportedDescription
 			// 
